@@ -15,7 +15,8 @@ namespace PropertyGrid_Project
 
             ReadOnlyAttribute attribute = (ReadOnlyAttribute)descriptor.Attributes[typeof(ReadOnlyAttribute)];
 
-            FieldInfo fieldReadOnly = attribute.GetType().GetField("isReadOnly", BindingFlags.Instance | BindingFlags.NonPublic);
+            FieldInfo fieldReadOnly = attribute.GetType().GetField("isReadOnly", BindingFlags.Instance | BindingFlags.NonPublic)
+                ?? attribute.GetType().GetField("<IsReadOnly>k__BackingField", BindingFlags.Instance | BindingFlags.NonPublic);
             fieldReadOnly.SetValue(attribute, readOnly);
         }
 
