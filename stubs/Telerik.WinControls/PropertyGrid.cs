@@ -113,7 +113,7 @@ namespace Telerik.WinControls.UI
 
         private string ValueText(PropertyGridItem item) => item.Descriptor.Converter.ConvertToString(item.Descriptor.GetValue(selectedObject));
 
-        private Rectangle ValueBounds(PropertyGridItem item) => new Rectangle(Width / 2, Rows().IndexOf(item) * ItemHeight, Width - Width / 2, ItemHeight);
+        private Rectangle ValueBounds(int y) => new Rectangle(Width / 2, y, Width - Width / 2, ItemHeight);
 
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -125,7 +125,6 @@ namespace Telerik.WinControls.UI
                 foreach (object row in Rows())
                 {
                     var item = row as PropertyGridItem;
-                    var label = new Rectangle(ItemIndent, y, Width / 2 - ItemIndent, ItemHeight);
                     if (item == null)
                     {
                         e.Graphics.FillRectangle(SystemBrushes.Control, 0, y, Width, ItemHeight);
@@ -134,10 +133,11 @@ namespace Telerik.WinControls.UI
                     else
                     {
                         bool selected = item == selectedGridItem;
+                        var label = new Rectangle(ItemIndent, y, Width / 2 - ItemIndent, ItemHeight);
                         if (selected)
                             e.Graphics.FillRectangle(SystemBrushes.Highlight, label);
                         TextRenderer.DrawText(e.Graphics, item.Descriptor.DisplayName, Font, label, selected ? SystemColors.HighlightText : ForeColor, flags);
-                        TextRenderer.DrawText(e.Graphics, ValueText(item), Font, ValueBounds(item), item.Descriptor.IsReadOnly ? SystemColors.GrayText : ForeColor, flags);
+                        TextRenderer.DrawText(e.Graphics, ValueText(item), Font, ValueBounds(y), item.Descriptor.IsReadOnly ? SystemColors.GrayText : ForeColor, flags);
                         e.Graphics.DrawLine(SystemPens.ControlLight, ItemIndent, y + ItemHeight - 1, Width, y + ItemHeight - 1);
                     }
                     y += ItemHeight;
@@ -187,7 +187,7 @@ namespace Telerik.WinControls.UI
                 control = list;
             }
             control.Text = ValueText(item);
-            control.Bounds = ValueBounds(item);
+            control.Bounds = ValueBounds(Rows().IndexOf(item) * ItemHeight);
             control.KeyDown += EditorKeyDown;
             control.Leave += (sender, e) => EndEdit(true);
             Controls.Add(control);
