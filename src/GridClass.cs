@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Reflection;
+using System.Linq;
 
 namespace PropertyGrid_Project
 {
@@ -14,6 +15,13 @@ namespace PropertyGrid_Project
                 return;
 
             ReadOnlyAttribute attribute = (ReadOnlyAttribute)descriptor.Attributes[typeof(ReadOnlyAttribute)];
+
+            if (ReferenceEquals(attribute, ReadOnlyAttribute.Default))
+            {
+                attribute = new ReadOnlyAttribute(readOnly);
+                typeof(MemberDescriptor).GetProperty("AttributeArray", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .SetValue(descriptor, descriptor.Attributes.Cast<System.Attribute>().Append(attribute).ToArray(), null);
+            }
 
             FieldInfo fieldReadOnly = attribute.GetType().GetField("isReadOnly", BindingFlags.Instance | BindingFlags.NonPublic)
                 ?? attribute.GetType().GetField("<IsReadOnly>k__BackingField", BindingFlags.Instance | BindingFlags.NonPublic);

@@ -132,10 +132,19 @@ namespace PropertyGrid_Project.Tests
                     gridClass.SetReadOnlyProperty("TM", true);
                     Press(form, Keys.F2);
                     Assert.Null(grid.ActiveEditor);
+                    gridClass.SetReadOnlyProperty("S", true);
+                    grid.SelectedGridItem = grid.Items[3];
+                    Press(form, Keys.F2);
+                    Assert.NotNull(grid.ActiveEditor);
+                    Press(form, Keys.Escape);
+                    grid.SelectedGridItem = grid.Items[1];
+                    Press(form, Keys.F2);
+                    Assert.Null(grid.ActiveEditor);
                 }
                 finally
                 {
                     gridClass.SetReadOnlyProperty("TM", false);
+                    gridClass.SetReadOnlyProperty("S", false);
                 }
             });
         }
