@@ -35,12 +35,12 @@ namespace PropertyGrid_Project
 
         private void SelectNextItem()
         {
-            int N_I = RadPropertyGrid1.Items.IndexOf((RadPropertyGrid1.SelectedGridItem as PropertyGridItem));
-            if (N_I < (RadPropertyGrid1.Items.Count - 1))
-                N_I += 1;
+            int index = RadPropertyGrid1.Items.IndexOf(RadPropertyGrid1.SelectedGridItem as PropertyGridItem);
+            if (index < (RadPropertyGrid1.Items.Count - 1))
+                index += 1;
             else
-                N_I = 0;
-            RadPropertyGrid1.SelectedGridItem = RadPropertyGrid1.Items[N_I];
+                index = 0;
+            RadPropertyGrid1.SelectedGridItem = RadPropertyGrid1.Items[index];
         }
 
         private void RadPropertyGrid1_EditorInitialized(object sender, PropertyGridItemEditorInitializedEventArgs e)
