@@ -200,21 +200,17 @@ namespace PropertyGrid_Project
 
             [MethodImpl(MethodImplOptions.Synchronized)] set
             {
-                KeyEventHandler __RadPropertyGrid1_KeyDownEventHandler = RadPropertyGrid1_KeyDown;
-                PropertyGridItemEditorInitializedEventHandler __RadPropertyGrid1_EditorInitializedEventHandler = RadPropertyGrid1_EditorInitialized;
-                var _RadPropertyGrid1_V = _RadPropertyGrid1;
-                if (_RadPropertyGrid1_V != null)
+                if (_RadPropertyGrid1 != null)
                 {
-                    _RadPropertyGrid1_V.KeyDown -= __RadPropertyGrid1_KeyDownEventHandler;
-                    _RadPropertyGrid1_V.EditorInitialized -= __RadPropertyGrid1_EditorInitializedEventHandler;
+                    _RadPropertyGrid1.KeyDown -= RadPropertyGrid1_KeyDown;
+                    _RadPropertyGrid1.EditorInitialized -= RadPropertyGrid1_EditorInitialized;
                 }
 
                 _RadPropertyGrid1 = value;
-                _RadPropertyGrid1_V = _RadPropertyGrid1;
-                if (_RadPropertyGrid1_V != null)
+                if (_RadPropertyGrid1 != null)
                 {
-                    _RadPropertyGrid1_V.KeyDown += __RadPropertyGrid1_KeyDownEventHandler;
-                    _RadPropertyGrid1_V.EditorInitialized += __RadPropertyGrid1_EditorInitializedEventHandler;
+                    _RadPropertyGrid1.KeyDown += RadPropertyGrid1_KeyDown;
+                    _RadPropertyGrid1.EditorInitialized += RadPropertyGrid1_EditorInitialized;
                 }
             }
         }
