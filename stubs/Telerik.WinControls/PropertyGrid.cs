@@ -179,13 +179,15 @@ namespace Telerik.WinControls.UI
             if (item == null || ActiveEditor != null || item.Descriptor.IsReadOnly)
                 return;
             var converter = item.Descriptor.Converter;
-            Control control = new TextBox();
+            Control control;
             if (converter.GetStandardValuesSupported())
             {
                 var list = new ComboBox { DropDownStyle = converter.GetStandardValuesExclusive() ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown };
                 list.Items.AddRange(converter.GetStandardValues().Cast<object>().Select(converter.ConvertToString).ToArray());
                 control = list;
             }
+            else
+                control = new TextBox();
             control.Text = ValueText(item);
             control.Bounds = ValueBounds(Rows().IndexOf(item) * ItemHeight);
             control.KeyDown += EditorKeyDown;
